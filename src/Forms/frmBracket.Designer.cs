@@ -44,6 +44,7 @@ namespace DP900sqlite_202005.Forms
             this.txtNumberOfRacersInRound = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.txtNumberOfCarsInRound = new System.Windows.Forms.Label();
+            this.btnNotSameLane = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
@@ -333,11 +334,24 @@ namespace DP900sqlite_202005.Forms
             this.txtNumberOfCarsInRound.TabIndex = 23;
             this.txtNumberOfCarsInRound.Text = "0";
             // 
+            // btnNotSameLane
+            // 
+            this.btnNotSameLane.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnNotSameLane.Location = new System.Drawing.Point(295, 619);
+            this.btnNotSameLane.Name = "btnNotSameLane";
+            this.btnNotSameLane.Size = new System.Drawing.Size(90, 31);
+            this.btnNotSameLane.TabIndex = 24;
+            this.btnNotSameLane.Text = "Fix Lanes";
+            this.toolTip1.SetToolTip(this.btnNotSameLane, "Swap the lanes of unraced races where a racer would run in the same lane as in every earlier round");
+            this.btnNotSameLane.UseVisualStyleBackColor = true;
+            this.btnNotSameLane.Click += new System.EventHandler(this.btnNotSameLane_Click);
+            // 
             // frmBracket
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(908, 723);
+            this.Controls.Add(this.btnNotSameLane);
             this.Controls.Add(this.txtNumberOfCarsInRound);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtNumberOfRacersInRound);
@@ -407,5 +421,6 @@ namespace DP900sqlite_202005.Forms
         private System.Windows.Forms.Label txtNumberOfRacersInRound;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label txtNumberOfCarsInRound;
+        private System.Windows.Forms.Button btnNotSameLane;
     }
 }

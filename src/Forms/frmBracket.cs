@@ -170,8 +170,7 @@ namespace DP900sqlite_202005.Forms
 
         /// <summary>
         /// Redraws one existing row in place; does nothing unless the record is in the current
-        /// round or all rounds are shown. Lane is written as its number here, where the full
-        /// rebuild writes L or R.
+        /// round or all rounds are shown.
         /// </summary>
         public void updateGridRowByBracket(int row, BracketModel item)
         {
@@ -197,7 +196,7 @@ namespace DP900sqlite_202005.Forms
                         racer.Name,
                         item.Num,
                         item.Name,
-                        item.Lane,
+                        item.Lane == 1 ? "L" : "R",
                         item.IsPaired,
                         item.IsRaced,
                         item.Bye,

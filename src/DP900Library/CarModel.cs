@@ -1,0 +1,6 @@
+namespace DP900Library
+{
+    public class CarModel
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DP900Library
+{
+    public class RacerModel
+    {
+        public long Id { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace DP900sqlite_202005
+{
+    public class SensorModel
+    {
+    }
+}
