@@ -100,7 +100,7 @@ namespace DP900sqlite_202005.Tests
         public void OpenShowsTheCurrentRoundInRaceAndLaneOrder()
         {
             Assert.True(view.Visible);
-            Assert.StartsWith("Bracket View ", view.Text);
+            Assert.Equal("Bracket View 1.0.0", view.Text);
             Assert.Equal(new[] { "Cal", "Ann", "Fay", "Dee", "Eve", "--BYE--" }, Column(racersName));
             Assert.Equal(new[] { "L", "R", "L", "R", "L", "R" }, Column(lane));
             Assert.Equal(Color.LightGreen, grid.Rows[0].DefaultCellStyle.BackColor);
@@ -250,7 +250,7 @@ namespace DP900sqlite_202005.Tests
 
             view.MainMenuStrip.Items["settingsToolStripMenuItem"].PerformClick();
 
-            Assert.Equal(16, grid.Font.Size);
+            Assert.Equal(16, grid[racersName, 0].InheritedStyle.Font.Size);
             Assert.Equal(50, grid.Columns[1].FillWeight);
             Assert.Equal("Keep apart", ((StatusStrip)Find(view, "statusStrip1")).Items["statusBuyBackMerge"].Text);
             settings.chkTightColumns.Checked = false;
@@ -261,10 +261,11 @@ namespace DP900sqlite_202005.Tests
         {
             for (int i = 0; i < 20; i++)
                 Click(view, "btnFontSmaller");
-            Assert.Equal(10, grid.Font.Size);
+            Assert.Equal(10, grid[racersName, 0].InheritedStyle.Font.Size);
 
             Click(view, "btnFontBigger");
-            Assert.Equal(11, grid.Font.Size);
+            Assert.Equal(11, grid[racersName, 0].InheritedStyle.Font.Size);
+            Assert.True(grid.Rows[3].Height - grid.Rows[3].DividerHeight > grid.Font.Height);
             Assert.Equal("11", settings.txtFontSize.Text);
         }
 

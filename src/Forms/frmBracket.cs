@@ -45,6 +45,15 @@ namespace DP900sqlite_202005.Forms
             // this form.
             InitializeComponent();
             Control.CheckForIllegalCrossThreadCalls = false;
+            // Mono's grid neither hands its font on to the cells nor sizes its rows to it, as .NET
+            // does; text taller than its cell is not drawn at all there.
+            grid.FontChanged += (s, e) =>
+            {
+                grid.DefaultCellStyle.Font = grid.Font;
+                grid.RowTemplate.Height = grid.Font.Height + 8;
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Height = grid.RowTemplate.Height;
+            };
         }
 
         private void frmBracket_Load(object sender, EventArgs e)
