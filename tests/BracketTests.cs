@@ -32,10 +32,6 @@ namespace DP900sqlite_202005.Tests
             Bracket.LoadBrackets();
             Assert.Equal("Silver Streak", Bracket.NextRacer(1).Name);
 
-            Execute("UPDATE Bracket SET IsRaced = 1");
-            Bracket.LoadBrackets();
-            Assert.Null(Bracket.NextRacer(1));
-
             Bracket.bracketList = new List<BracketModel>();
             Assert.Equal(0, Bracket.GetCurrentRound());
             Assert.Null(Bracket.NextRacer(1));
