@@ -127,6 +127,10 @@ namespace DP900sqlite_202005.Tests
 
             Click(view, "btnRefresh");
             Assert.Equal("Cal", Column(racersName)[0]);
+
+            Execute("DELETE FROM Racer WHERE Name = 'Ann'");
+            Click(view, "btnRacersList");
+            Assert.Equal(new[] { "Cal", "Dee", "Eve", "Fay", "--BYE--" }, Column(racersName));
         }
 
         [Fact]
@@ -139,10 +143,15 @@ namespace DP900sqlite_202005.Tests
             Assert.True(dee.Bye && dee.RaceNum == 3 && dee.Lane == 1 && dee.Win == 1);
             Assert.True(!eve.Bye && eve.RaceNum == 2 && eve.Lane == 2 && eve.Win == 0);
             Assert.Equal(new[] { "Race 2", "Fay", "Black Cat", "Eve", "Silver Streak" }, NextRaceShown());
+
+            // The old bye's racer is gone: the move is still saved and the grid rebuilt.
+            Execute("DELETE FROM Racer WHERE Name = 'Dee'");
+            ClickCell(bye, 2);
+            Assert.Equal(new[] { "Cal", "Ann", "Eve", "Fay", "--BYE--" }, Column(racersName));
         }
 
         [Fact]
-        public void MoveTheByeRefusesTheByeItselfARacedEntryAndARoundWithoutBye()
+        public void MoveTheByeRefusesTheByeItselfARacedEntryAndARoundWithoutByeAndReportsAFailedSave()
         {
             string MessageAfterClickOn(int row)
             {
@@ -155,7 +164,10 @@ namespace DP900sqlite_202005.Tests
 
             Assert.StartsWith("Select new Bye instead", MessageAfterClickOn(4));
             Assert.StartsWith("You can't select a racer that already raced", MessageAfterClickOn(0));
+            Execute("CREATE TRIGGER failedSave BEFORE UPDATE ON Bracket WHEN NEW.Bye = 1 BEGIN SELECT RAISE(ABORT, 'save failed'); END");
+            Assert.Contains("save failed", MessageAfterClickOn(3));
             Assert.True(Saved(2, "Silver Streak").Bye);
+            Assert.False(Bracket.bracketList.Find(x => x.Round == 2 && x.Name == "Purple Haze").Bye);
 
             Execute("UPDATE Bracket SET Bye = 0");
             Click(view, "btnRefresh");

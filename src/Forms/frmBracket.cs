@@ -179,7 +179,7 @@ namespace DP900sqlite_202005.Forms
 
         /// <summary>
         /// Redraws one existing row in place; does nothing unless the record is in the current
-        /// round or all rounds are shown.
+        /// round or all rounds are shown, or when its racer is not found.
         /// </summary>
         public void updateGridRowByBracket(int row, BracketModel item)
         {
@@ -190,6 +190,9 @@ namespace DP900sqlite_202005.Forms
             {
 
                 RacerModel racer = DataAccess.GetRacerById(item.RacerId);
+                // Records with no racer found have no row to redraw.
+                if (racer == null)
+                    return;
 
                 if (item.Win == 1)
                     Win = "W";
@@ -279,12 +282,14 @@ namespace DP900sqlite_202005.Forms
             updateTxtBuyBackRatio();
 
             // Each race takes two rows, so race n starts at row 2n - 2. With 5 races done this
-            // scrolls to row 8, putting race 5 at the top; with none done it clamps to row 0.
+            // scrolls to row 8, putting race 5 at the top; with none done it clamps to row 0, and
+            // a row past the last one (records skipped for missing racers) is not scrolled to.
             int rowToScrollTo = Bracket.GetRacesDoneInRound() * 2 - 2;
             if (rowToScrollTo < 0)
                 rowToScrollTo = 0;
 
-            grid.FirstDisplayedScrollingRowIndex = rowToScrollTo;
+            if (rowToScrollTo < grid.Rows.Count)
+                grid.FirstDisplayedScrollingRowIndex = rowToScrollTo;
         }
 
         /// <summary>
@@ -462,6 +467,9 @@ namespace DP900sqlite_202005.Forms
                 {
 
                     RacerModel racer = DataAccess.GetRacerById(item.RacerId);
+                    // Records with no racer found get no row.
+                    if (racer == null)
+                        continue;
 
                     int i = grid.Rows.Add(
                            item.Id,
@@ -612,8 +620,7 @@ namespace DP900sqlite_202005.Forms
                     chosenRow.IsRaced = false;
                     chosenRow.Win = 1;
 
-                    DataAccess.UpdateBracket(byeModel);
-                    DataAccess.UpdateBracket(chosenRow);
+                    DataAccess.UpdateBrackets(new List<BracketModel> { byeModel, chosenRow });
 
                     //grid update rows
                     updateGridRowByBracket(grid.CurrentCell.RowIndex, chosenRow);
@@ -630,8 +637,10 @@ namespace DP900sqlite_202005.Forms
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                AppUtils.MessageOnTop(ex.Message, this, 24, 99);
+                Bracket.LoadBrackets();
             }
 
             if (grid.CurrentCell.ColumnIndex.Equals((int)eCol.buyBack) && e.RowIndex != -1)
