@@ -178,8 +178,8 @@ namespace DP900sqlite_202005.Forms
         }
 
         /// <summary>
-        /// Redraws one existing row in place; does nothing unless the record is in the current
-        /// round or all rounds are shown, or when its racer is not found.
+        /// Redraws one existing row in place; does nothing when its racer is not found, or unless
+        /// the record is in the current round or all rounds are shown.
         /// </summary>
         public void updateGridRowByBracket(int row, BracketModel item)
         {
