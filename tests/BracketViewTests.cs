@@ -188,7 +188,7 @@ namespace DP900sqlite_202005.Tests
         [Fact]
         public void SelectAllAndDeselectAllBuyBacks()
         {
-            Click(view, "btnBuyBackEveyOne");
+            Click(view, "btnBuyBackEveryOne");
             Assert.Equal("1 of 1", Text("txtBuyBackRatio"));
             Assert.True(Saved(2, "Red Rocket").IsBuyBack);
 

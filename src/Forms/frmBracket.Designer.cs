@@ -21,7 +21,7 @@ namespace DP900sqlite_202005.Forms
             this.chkViewAllRounds = new System.Windows.Forms.CheckBox();
             this.lblRacesLeft = new System.Windows.Forms.Label();
             this.txtRacesLeft = new System.Windows.Forms.Label();
-            this.btnBuyBackEveyOne = new System.Windows.Forms.Button();
+            this.btnBuyBackEveryOne = new System.Windows.Forms.Button();
             this.btnRemoveAllBuyBacks = new System.Windows.Forms.Button();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -30,7 +30,7 @@ namespace DP900sqlite_202005.Forms
             this.numberOfRacers1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnUpdateBuyBackRatio = new System.Windows.Forms.Button();
             this.btnRacersList = new System.Windows.Forms.Button();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
@@ -42,7 +42,7 @@ namespace DP900sqlite_202005.Forms
             this.btnFontBigger = new System.Windows.Forms.Button();
             this.lblRacers = new System.Windows.Forms.Label();
             this.txtNumberOfRacersInRound = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblCars = new System.Windows.Forms.Label();
             this.txtNumberOfCarsInRound = new System.Windows.Forms.Label();
             this.btnNotSameLane = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
@@ -103,7 +103,7 @@ namespace DP900sqlite_202005.Forms
             this.lblRacesLeft.Size = new System.Drawing.Size(91, 20);
             this.lblRacesLeft.TabIndex = 6;
             this.lblRacesLeft.Text = "Races Left:";
-            this.lblRacesLeft.Click += new System.EventHandler(this.label1_Click);
+            this.lblRacesLeft.Click += new System.EventHandler(this.lblRacesLeft_Click);
             // 
             // txtRacesLeft
             // 
@@ -116,17 +116,17 @@ namespace DP900sqlite_202005.Forms
             this.txtRacesLeft.Text = "0";
             this.txtRacesLeft.Click += new System.EventHandler(this.txtRacesLeft_Click);
             // 
-            // btnBuyBackEveyOne
+            // btnBuyBackEveryOne
             // 
-            this.btnBuyBackEveyOne.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnBuyBackEveyOne.Location = new System.Drawing.Point(131, 24);
-            this.btnBuyBackEveyOne.Name = "btnBuyBackEveyOne";
-            this.btnBuyBackEveyOne.Size = new System.Drawing.Size(101, 32);
-            this.btnBuyBackEveyOne.TabIndex = 8;
-            this.btnBuyBackEveyOne.Text = "Select All";
-            this.toolTip1.SetToolTip(this.btnBuyBackEveyOne, "Select all losers, you can still make changes after.\r\n");
-            this.btnBuyBackEveyOne.UseVisualStyleBackColor = true;
-            this.btnBuyBackEveyOne.Click += new System.EventHandler(this.btnBuyBackEveyOne_Click);
+            this.btnBuyBackEveryOne.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnBuyBackEveryOne.Location = new System.Drawing.Point(131, 24);
+            this.btnBuyBackEveryOne.Name = "btnBuyBackEveryOne";
+            this.btnBuyBackEveryOne.Size = new System.Drawing.Size(101, 32);
+            this.btnBuyBackEveryOne.TabIndex = 8;
+            this.btnBuyBackEveryOne.Text = "Select All";
+            this.toolTip1.SetToolTip(this.btnBuyBackEveryOne, "Select all losers, you can still make changes after.\r\n");
+            this.btnBuyBackEveryOne.UseVisualStyleBackColor = true;
+            this.btnBuyBackEveryOne.Click += new System.EventHandler(this.btnBuyBackEveryOne_Click);
             // 
             // btnRemoveAllBuyBacks
             // 
@@ -138,7 +138,7 @@ namespace DP900sqlite_202005.Forms
             this.btnRemoveAllBuyBacks.Text = "Deselect All";
             this.toolTip1.SetToolTip(this.btnRemoveAllBuyBacks, "deselect all buybacks,  you can still make changes after.");
             this.btnRemoveAllBuyBacks.UseVisualStyleBackColor = true;
-            this.btnRemoveAllBuyBacks.Click += new System.EventHandler(this.btnRmoveAllBuybacks_Click);
+            this.btnRemoveAllBuyBacks.Click += new System.EventHandler(this.btnRemoveAllBuyBacks_Click);
             // 
             // menuStrip1
             // 
@@ -197,16 +197,16 @@ namespace DP900sqlite_202005.Forms
             this.settingsToolStripMenuItem.Text = "Settings";
             this.settingsToolStripMenuItem.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
             // 
-            // button2
+            // btnUpdateBuyBackRatio
             // 
-            this.button2.Location = new System.Drawing.Point(842, 603);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(60, 24);
-            this.button2.TabIndex = 11;
-            this.button2.Text = "Fix";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Visible = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btnUpdateBuyBackRatio.Location = new System.Drawing.Point(842, 603);
+            this.btnUpdateBuyBackRatio.Name = "btnUpdateBuyBackRatio";
+            this.btnUpdateBuyBackRatio.Size = new System.Drawing.Size(60, 24);
+            this.btnUpdateBuyBackRatio.TabIndex = 11;
+            this.btnUpdateBuyBackRatio.Text = "Fix";
+            this.btnUpdateBuyBackRatio.UseVisualStyleBackColor = true;
+            this.btnUpdateBuyBackRatio.Visible = false;
+            this.btnUpdateBuyBackRatio.Click += new System.EventHandler(this.btnUpdateBuyBackRatio_Click);
             // 
             // btnRacersList
             // 
@@ -219,7 +219,7 @@ namespace DP900sqlite_202005.Forms
             this.btnRacersList.Text = "Racers List";
             this.toolTip1.SetToolTip(this.btnRacersList, "Tip: You can also print in this fomat, use print button at the top");
             this.btnRacersList.UseVisualStyleBackColor = true;
-            this.btnRacersList.Click += new System.EventHandler(this.btnSortOnRacerAndRaceNum_Click_1);
+            this.btnRacersList.Click += new System.EventHandler(this.btnRacersList_Click);
             // 
             // statusStrip1
             // 
@@ -254,7 +254,7 @@ namespace DP900sqlite_202005.Forms
             // 
             this.gbBuyBack.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.gbBuyBack.Controls.Add(this.txtBuyBackRatio);
-            this.gbBuyBack.Controls.Add(this.btnBuyBackEveyOne);
+            this.gbBuyBack.Controls.Add(this.btnBuyBackEveryOne);
             this.gbBuyBack.Controls.Add(this.btnRemoveAllBuyBacks);
             this.gbBuyBack.Location = new System.Drawing.Point(507, 612);
             this.gbBuyBack.Name = "gbBuyBack";
@@ -302,7 +302,7 @@ namespace DP900sqlite_202005.Forms
             this.lblRacers.Size = new System.Drawing.Size(64, 20);
             this.lblRacers.TabIndex = 20;
             this.lblRacers.Text = "Racers:";
-            this.lblRacers.Click += new System.EventHandler(this.label1_Click_1);
+            this.lblRacers.Click += new System.EventHandler(this.lblRacers_Click);
             // 
             // txtNumberOfRacersInRound
             // 
@@ -314,15 +314,15 @@ namespace DP900sqlite_202005.Forms
             this.txtNumberOfRacersInRound.TabIndex = 21;
             this.txtNumberOfRacersInRound.Text = "0";
             // 
-            // label1
+            // lblCars
             // 
-            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(216, 672);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(46, 20);
-            this.label1.TabIndex = 22;
-            this.label1.Text = "Cars:";
+            this.lblCars.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblCars.AutoSize = true;
+            this.lblCars.Location = new System.Drawing.Point(216, 672);
+            this.lblCars.Name = "lblCars";
+            this.lblCars.Size = new System.Drawing.Size(46, 20);
+            this.lblCars.TabIndex = 22;
+            this.lblCars.Text = "Cars:";
             // 
             // txtNumberOfCarsInRound
             // 
@@ -353,7 +353,7 @@ namespace DP900sqlite_202005.Forms
             this.ClientSize = new System.Drawing.Size(908, 723);
             this.Controls.Add(this.btnNotSameLane);
             this.Controls.Add(this.txtNumberOfCarsInRound);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblCars);
             this.Controls.Add(this.txtNumberOfRacersInRound);
             this.Controls.Add(this.lblRacers);
             this.Controls.Add(this.btnFontBigger);
@@ -361,7 +361,7 @@ namespace DP900sqlite_202005.Forms
             this.Controls.Add(this.gbBuyBack);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.btnRacersList);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.btnUpdateBuyBackRatio);
             this.Controls.Add(this.txtRacesLeft);
             this.Controls.Add(this.lblRacesLeft);
             this.Controls.Add(this.chkViewAllRounds);
@@ -398,11 +398,11 @@ namespace DP900sqlite_202005.Forms
         private System.Windows.Forms.CheckBox chkViewAllRounds;
         private System.Windows.Forms.Label lblRacesLeft;
         private System.Windows.Forms.Label txtRacesLeft;
-        private System.Windows.Forms.Button btnBuyBackEveyOne;
+        private System.Windows.Forms.Button btnBuyBackEveryOne;
         private System.Windows.Forms.Button btnRemoveAllBuyBacks;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem printToolStripMenuItem;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnUpdateBuyBackRatio;
         private System.Windows.Forms.Button btnRacersList;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
@@ -419,7 +419,7 @@ namespace DP900sqlite_202005.Forms
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
         private System.Windows.Forms.Label lblRacers;
         private System.Windows.Forms.Label txtNumberOfRacersInRound;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblCars;
         private System.Windows.Forms.Label txtNumberOfCarsInRound;
         private System.Windows.Forms.Button btnNotSameLane;
     }

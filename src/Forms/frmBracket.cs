@@ -545,7 +545,7 @@ namespace DP900sqlite_202005.Forms
             UpdateGridByRacenumAndLane();
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void lblRacesLeft_Click(object sender, EventArgs e)
         {
 
         }
@@ -710,14 +710,14 @@ namespace DP900sqlite_202005.Forms
             return row;
         }
 
-        private void btnBuyBackEveyOne_Click(object sender, EventArgs e)
+        private void btnBuyBackEveryOne_Click(object sender, EventArgs e)
         {
             SetBuyBackEveryone(true);
 
             updateTxtBuyBackRatio();
         }
 
-        private void btnRmoveAllBuybacks_Click(object sender, EventArgs e)
+        private void btnRemoveAllBuyBacks_Click(object sender, EventArgs e)
         {
             SetBuyBackEveryone(false);
 
@@ -760,7 +760,7 @@ namespace DP900sqlite_202005.Forms
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnUpdateBuyBackRatio_Click(object sender, EventArgs e)
         {
             updateTxtBuyBackRatio();
         }
@@ -784,7 +784,7 @@ namespace DP900sqlite_202005.Forms
             Bracket.fixAlwaysInSameLane();
         }
 
-        private void btnSortOnRacerAndRaceNum_Click_1(object sender, EventArgs e)
+        private void btnRacersList_Click(object sender, EventArgs e)
         {
             UpdateGridByRaceridAndRacenum();
         }
@@ -906,7 +906,7 @@ namespace DP900sqlite_202005.Forms
             RaceState.FrmBracketSettings.ShowDialog();
         }
 
-        private void label1_Click_1(object sender, EventArgs e)
+        private void lblRacers_Click(object sender, EventArgs e)
         {
         }
     }
