@@ -58,11 +58,9 @@ namespace DP900sqlite_202005.Forms
 
         private void frmBracket_Load(object sender, EventArgs e)
         {
-            string myVersion = Application.ProductVersion;
-
             statusBuyBackMerge.Text = RaceState.FrmBracketSettings.txtBuyBackOption.Text;
             grid.RowHeadersVisible = false;
-            this.Text = string.Format("Bracket View {0}", myVersion);
+            this.Text = string.Format("Bracket View {0}", Application.ProductVersion);
 
             // Only loads and sorts the list here; rows are added by UpdateGridByRacenumAndLane.
             Bracket.LoadBrackets();
@@ -74,14 +72,14 @@ namespace DP900sqlite_202005.Forms
             // must match eCol and the argument order of SetValues and Rows.Add.
             grid.ColumnCount = 8;
 
-            DataGridViewCheckBoxColumn chkBayelColum = new DataGridViewCheckBoxColumn();
-            this.grid.Columns.Add(chkBayelColum);
+            DataGridViewCheckBoxColumn chkRacedColumn = new DataGridViewCheckBoxColumn();
+            this.grid.Columns.Add(chkRacedColumn);
 
-            DataGridViewCheckBoxColumn chkBuyBackColum = new DataGridViewCheckBoxColumn();
-            this.grid.Columns.Add(chkBuyBackColum);
+            DataGridViewCheckBoxColumn chkByeColumn = new DataGridViewCheckBoxColumn();
+            this.grid.Columns.Add(chkByeColumn);
 
-            DataGridViewCheckBoxColumn chkRTColum = new DataGridViewCheckBoxColumn();
-            this.grid.Columns.Add(chkRTColum);
+            DataGridViewCheckBoxColumn chkBuyBackColumn = new DataGridViewCheckBoxColumn();
+            this.grid.Columns.Add(chkBuyBackColumn);
 
             grid.ColumnCount = 13;
 
@@ -426,8 +424,7 @@ namespace DP900sqlite_202005.Forms
 
             }
 
-            int racesLeft = Bracket.GetRacesLeftInRound(); ;
-            txtRacesLeft.Text = racesLeft.ToString();
+            txtRacesLeft.Text = Bracket.GetRacesLeftInRound().ToString();
 
             if (scrollRow < grid.Rows.Count)
                 grid.FirstDisplayedScrollingRowIndex = scrollRow;
@@ -513,8 +510,7 @@ namespace DP900sqlite_202005.Forms
 
             }
 
-            int racesLeft = Bracket.GetRacesLeftInRound(); ;
-            txtRacesLeft.Text = racesLeft.ToString();
+            txtRacesLeft.Text = Bracket.GetRacesLeftInRound().ToString();
 
             if (scrollRow < grid.Rows.Count)
                 grid.FirstDisplayedScrollingRowIndex = scrollRow;
@@ -857,22 +853,20 @@ namespace DP900sqlite_202005.Forms
         private void numberOfRacersToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // One copy per racer in the bracket; the +1 item below prints one more.
-            int copiesOfSplitRev = Bracket.GetNumberOfRacersInBracket(true);
+            int copies = Bracket.GetNumberOfRacersInBracket(true);
 
-            Bracket.PrintBracket(ListByRacer, chkViewAllRounds.Checked, copiesOfSplitRev);
+            Bracket.PrintBracket(ListByRacer, chkViewAllRounds.Checked, copies);
         }
 
         private void numberOfRacers1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int copiesOfSplitRev = Bracket.GetNumberOfRacersInBracket(true) + 1;
+            int copies = Bracket.GetNumberOfRacersInBracket(true) + 1;
 
-            Bracket.PrintBracket(ListByRacer, chkViewAllRounds.Checked, copiesOfSplitRev);
+            Bracket.PrintBracket(ListByRacer, chkViewAllRounds.Checked, copies);
         }
 
         private void copiesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int copiesOfSplitRev = Bracket.GetNumberOfRacersInBracket(true);
-
             Bracket.PrintBracket(ListByRacer, chkViewAllRounds.Checked, 5);
         }
 
