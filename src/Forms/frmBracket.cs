@@ -70,7 +70,7 @@ namespace DP900sqlite_202005.Forms
             // three check box columns added next land on raced, bye and buyBack (8 to 10), and
             // raising ColumnCount to 13 adds text columns for win and rt (11 and 12). That order
             // must match eCol and the argument order of SetValues and Rows.Add.
-            grid.ColumnCount = 8;
+            grid.ColumnCount = (int)eCol.raced;
 
             DataGridViewCheckBoxColumn chkRacedColumn = new DataGridViewCheckBoxColumn();
             this.grid.Columns.Add(chkRacedColumn);
@@ -81,7 +81,7 @@ namespace DP900sqlite_202005.Forms
             DataGridViewCheckBoxColumn chkBuyBackColumn = new DataGridViewCheckBoxColumn();
             this.grid.Columns.Add(chkBuyBackColumn);
 
-            grid.ColumnCount = 13;
+            grid.ColumnCount = (int)eCol.totalColumns;
 
             int fSize = AppUtils.StrToInt(RaceState.FrmBracketSettings.txtFontSize.Text);
             grid.Font = new Font("Arial", fSize, GraphicsUnit.Point);
@@ -106,34 +106,34 @@ namespace DP900sqlite_202005.Forms
             // give the name columns most of the width.
             if (RaceState.FrmBracketSettings.chkTightColumns.Checked) //Tight columns
             {
-                grid.Columns[1].FillWeight = 50;
-                grid.Columns[2].FillWeight = 80;
-                grid.Columns[6].FillWeight = 50;
-                grid.Columns[8].FillWeight = 50;
-                grid.Columns[9].FillWeight = 50;
-                grid.Columns[10].FillWeight = 50;
-                grid.Columns[11].FillWeight = 50;
+                grid.Columns[(int)eCol.round].FillWeight = 50;
+                grid.Columns[(int)eCol.raceNum].FillWeight = 80;
+                grid.Columns[(int)eCol.lane].FillWeight = 50;
+                grid.Columns[(int)eCol.raced].FillWeight = 50;
+                grid.Columns[(int)eCol.bye].FillWeight = 50;
+                grid.Columns[(int)eCol.buyBack].FillWeight = 50;
+                grid.Columns[(int)eCol.win].FillWeight = 50;
             }
             else
             {
-                grid.Columns[1].FillWeight = 60;
-                grid.Columns[2].FillWeight = 100;
-                grid.Columns[6].FillWeight = 60;
-                grid.Columns[8].FillWeight = 60;
-                grid.Columns[9].FillWeight = 60;
-                grid.Columns[10].FillWeight = 60;
-                grid.Columns[11].FillWeight = 60;
+                grid.Columns[(int)eCol.round].FillWeight = 60;
+                grid.Columns[(int)eCol.raceNum].FillWeight = 100;
+                grid.Columns[(int)eCol.lane].FillWeight = 60;
+                grid.Columns[(int)eCol.raced].FillWeight = 60;
+                grid.Columns[(int)eCol.bye].FillWeight = 60;
+                grid.Columns[(int)eCol.buyBack].FillWeight = 60;
+                grid.Columns[(int)eCol.win].FillWeight = 60;
             }
 
-            grid.Columns[3].FillWeight = 300;
-            grid.Columns[5].FillWeight = 300;
+            grid.Columns[(int)eCol.racersName].FillWeight = 300;
+            grid.Columns[(int)eCol.carName].FillWeight = 300;
 
             //Hide them
-            grid.Columns[0].Visible = false;
-            grid.Columns[7].Visible = false;
-            grid.Columns[4].Visible = false;
+            grid.Columns[(int)eCol.id].Visible = false;
+            grid.Columns[(int)eCol.paired].Visible = false;
+            grid.Columns[(int)eCol.carNum].Visible = false;
 
-            grid.Columns[12].Visible = false;//RT
+            grid.Columns[(int)eCol.rt].Visible = false;//RT
         }
 
         private void OnBracketSettingsChange()
@@ -249,9 +249,9 @@ namespace DP900sqlite_202005.Forms
                 }
 
                 if (item.RaceNum % 2 == 0)
-                    grid.Rows[row].Cells[2].Style.BackColor = Color.LightGray;
+                    grid.Rows[row].Cells[(int)eCol.raceNum].Style.BackColor = Color.LightGray;
                 else
-                    grid.Rows[row].Cells[2].Style.BackColor = Color.White;
+                    grid.Rows[row].Cells[(int)eCol.raceNum].Style.BackColor = Color.White;
 
                 if (item.Bye)
                     if (!item.IsRaced)   // Bye that hasnt raced yet
@@ -727,7 +727,7 @@ namespace DP900sqlite_202005.Forms
             List<BracketModel> losers = Bracket.bracketList.FindAll(x => x.Win == 2
               && x.IsRaced == true
               && x.Round == round
-              && x.Name != "--BYE--");
+              && x.Name != RaceState.bye);
 
             foreach (BracketModel item in losers)
             {
